@@ -66,10 +66,8 @@ public class GUIGraphicsControlls : MonoBehaviour
 
         foreach (Touch touch1 in Input.touches)
         {
-            Vector2 finger = touch1.position;
-            // Touch positions have their origin at the bottom-left while GUI rectangles use the
-            // top-left, so this hit test is measured from a different corner than the drawn
-            // button.
+            // Touch positions have their origin at the bottom-left, GUI rectangles at the top-left.
+            Vector2 finger = new Vector2(touch1.position.x, Screen.height - touch1.position.y);
             if (btnForwardRect.Contains(finger))
             {
                 print("you touch me ");
