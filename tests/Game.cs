@@ -9,6 +9,11 @@ using Xunit;
 /// <summary>Starts the game afresh, as example/ runs it, and returns all that it printed.</summary>
 static class Game
 {
+    /// <summary>Play, then the first slot of the level picker.</summary>
+    public const string ToLevel1 = "tap 1000 200\ntap 100 200\n";
+    public static readonly string Google = "Google interstitial " + AdService.g_interstial_ad_id2;
+    public static readonly string AudienceNetwork = "Audience Network interstitial " + AdService.f_interstial_ad_id2;
+
     public static string Play(string commands, params (string key, object value)[] prefs)
     {
         Engine.Prefs.Clear();
@@ -32,5 +37,10 @@ static class Game
     public static string LastScreen(string output)
     {
         return output.Substring(output.LastIndexOf("\nscene ") + 1);
+    }
+
+    public static int Count(string output, string text)
+    {
+        return output.Split(text).Length - 1;
     }
 }
