@@ -154,12 +154,19 @@ public class CarMovementScript : MonoBehaviour
         // Initiate the request to load the ad.
         interstitialAd.LoadAd();
     }
+    void OnDestroy()
+    {
+        if (g_interstitial != null)
+            g_interstitial.Destroy();
+        if (interstitialAd != null)
+            interstitialAd.Dispose();
+    }
     // Update is called once per frame
     void Update()
     {
         // The "vaue" key is set to 1 by CollisionsCript on contact with Ground and reset to 0 at
-        // its Start, so this check fails the level after an overturn.
-        if (PlayerPrefs.GetInt("vaue") == 1)
+        // its Start, so this check fails the level after an overturn before the finish.
+        if (PlayerPrefs.GetInt("vaue") == 1 && !completeLevl)
         {
             faliedlevl = true;
             guictrls = false;
@@ -172,8 +179,8 @@ public class CarMovementScript : MonoBehaviour
 
     public void OnCollisionEnter(Collision col)
     {
-        // Once the finish is reached, no later collision can change the result.
-        if (!completeLevl)
+        // Once the level is complete or failed, no later collision can change the result.
+        if (!completeLevl && !faliedlevl)
         {
             if (col.collider.tag.Equals("Finish"))
             {

@@ -157,6 +157,10 @@ public class mainMenu : MonoBehaviour {
     {
         if(adView)
             adView.Dispose();
+        if (g_interstitial != null)
+            g_interstitial.Destroy();
+        if (interstitialAd != null)
+            interstitialAd.Dispose();
     }
  
     // Update is called once per frame

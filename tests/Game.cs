@@ -13,6 +13,8 @@ static class Game
     public const string ToLevel1 = "tap 1000 200\ntap 100 200\n";
     public static readonly string Google = "Google interstitial " + AdService.g_interstial_ad_id2;
     public static readonly string AudienceNetwork = "Audience Network interstitial " + AdService.f_interstial_ad_id2;
+    /// <summary>What a scene's menu or level prints as it is unloaded: both its interstitials are released.</summary>
+    public static readonly string Released = Google + " destroyed\n" + AudienceNetwork + " disposed\n";
 
     public static string Play(string commands, params (string key, object value)[] prefs)
     {

@@ -11,7 +11,7 @@ public class LevelPickerTests
 
         string open = Game.Play("tap 1000 200\ntap 350 200", ("level1", "123"));
         Assert.Contains("button mainMenu.levelMenu[1] 294,144 192x130\n", open);
-        Assert.Contains(Game.AudienceNetwork + " shown\nInterstitial ad logged impression.\n" + Game.AudienceNetwork + " closed\nloaded scene 3 level2\n", open);
+        Assert.Contains(Game.AudienceNetwork + " shown\nInterstitial ad logged impression.\n" + Game.AudienceNetwork + " closed\n" + Game.Released + "loaded scene 3 level2\n", open);
     }
 
     [Fact]

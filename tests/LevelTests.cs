@@ -18,7 +18,7 @@ public class LevelTests
         Assert.Contains("Truck constraints FreezeAll\nscene 2 level1\ntexture pausedbackground 282,158 717x331\n", output);
         Assert.Contains("Truck constraints None\nscene 2 level1\n Time: 179\n", output);
         Assert.Equal(2, Game.Count(output, "loaded scene 2 level1\n"));
-        Assert.Contains("Mainmenu :(\nloaded scene 0 mainMenu\n", output);
+        Assert.Contains("Mainmenu :(\n" + Game.Released + "loaded scene 0 mainMenu\n", output);
     }
 
     [Fact]
@@ -55,8 +55,8 @@ public class LevelTests
         Assert.Contains(Game.AudienceNetwork + " shown\nInterstitial ad logged impression.\n" + Game.AudienceNetwork + " closed\n", output);
         Assert.Equal(2, Game.Count(output, Game.AudienceNetwork + " shown"));
         Assert.Contains("RCC Canvas hidden\nscene 2 level1\ntexture failbackgrnd 282,158 717x331\n", output);
-        Assert.Contains("2\nloaded scene 2 level1\n", output);
-        Assert.Contains("Mainmenu :(\nloaded scene 0 mainMenu\n", output);
+        Assert.Contains("2\n" + Game.Released + "loaded scene 2 level1\n", output);
+        Assert.Contains("Mainmenu :(\n" + Game.Released + "loaded scene 0 mainMenu\n", output);
     }
 
     [Fact]

@@ -41,6 +41,8 @@ namespace AudienceNetwork
             Event("closed");
             InterstitialAdDidClose?.Invoke();
         }
+
+        public void Dispose() { Event("disposed"); }
     }
 
     public class AdView : IDisposable
