@@ -66,7 +66,7 @@ public class CarMovementScript : MonoBehaviour
         titleStyletime.fixedWidth = Screen.width;
         adds = false;
     }
-    private void HandleInterstitialLeftApplication(object sender, System.EventArgs e)
+    private void HandleInterstitialLeftApplication(object sender, EventArgs e)
     {
     }
 
@@ -74,12 +74,12 @@ public class CarMovementScript : MonoBehaviour
     /// The Google interstitial can be shown only once, so a fresh one is requested after each
     /// close.
     /// </summary>
-    private void HandleInterstitialClosed(object sender, System.EventArgs e)
+    private void HandleInterstitialClosed(object sender, EventArgs e)
     {
         RequestInterstitial();
     }
 
-    private void HandleInterstitialOpened(object sender, System.EventArgs e)
+    private void HandleInterstitialOpened(object sender, EventArgs e)
     {
     }
 
@@ -87,7 +87,7 @@ public class CarMovementScript : MonoBehaviour
     {
     }
 
-    private void HandleInterstitialLoaded(object sender, System.EventArgs e)
+    private void HandleInterstitialLoaded(object sender, EventArgs e)
     {
     }
 
@@ -144,13 +144,13 @@ public class CarMovementScript : MonoBehaviour
         {
             Debug.Log("Interstitial ad logged impression.");
         };
-        interstitialAd.InterstitialAdDidClick = new FBInterstitialAdBridgeCallback(delegate ()
+        interstitialAd.InterstitialAdDidClick = delegate ()
         {
             Debug.Log("Interstitial ad clicked.");
-        });
-        interstitialAd.InterstitialAdDidClose = new FBInterstitialAdBridgeCallback(delegate ()
+        };
+        interstitialAd.InterstitialAdDidClose = delegate ()
         {
-        });
+        };
         // Initiate the request to load the ad.
         interstitialAd.LoadAd();
     }
