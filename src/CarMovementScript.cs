@@ -24,8 +24,8 @@ public class CarMovementScript : MonoBehaviour
     public GUISkin NewGUI;
     private bool toggleFwdGear;
     private bool toggleRevGear;
-    private bool faliedlevl;
-    private bool completeLevl;
+    private bool failedLevel;
+    private bool completeLevel;
     private bool guictrls;
     private bool gamePaused;
     private bool adds;
@@ -54,9 +54,9 @@ public class CarMovementScript : MonoBehaviour
         // Resets the time scale so that a scene loaded while time was stopped starts running
         // again.
         Time.timeScale = 1.0f;
-        faliedlevl = false;
+        failedLevel = false;
         guictrls = true;
-        completeLevl = false;
+        completeLevel = false;
         gamePaused = false;
         titleStyletime = new GUIStyle();
         // Font scales with screen width; for example, a 1280-pixel-wide screen gives size 40.
@@ -166,9 +166,9 @@ public class CarMovementScript : MonoBehaviour
     {
         // The "vaue" key is set to 1 by CollisionsCript on contact with Ground and reset to 0 at
         // its Start, so this check fails the level after an overturn before the finish.
-        if (PlayerPrefs.GetInt("vaue") == 1 && !completeLevl)
+        if (PlayerPrefs.GetInt("vaue") == 1 && !completeLevel)
         {
-            faliedlevl = true;
+            failedLevel = true;
             guictrls = false;
         }
         // The timer runs even after the level fails or completes; only pausing sets gameTime to
@@ -180,13 +180,13 @@ public class CarMovementScript : MonoBehaviour
     public void OnCollisionEnter(Collision col)
     {
         // Once the level is complete or failed, no later collision can change the result.
-        if (!completeLevl && !faliedlevl)
+        if (!completeLevel && !failedLevel)
         {
             if (col.collider.tag.Equals("Finish"))
             {
                 guictrls = false;
-                faliedlevl = false;
-                completeLevl = true;
+                failedLevel = false;
+                completeLevel = true;
 
                 // If the ad has not loaded yet, the complete screen appears without an ad.
                 if (g_interstitial.IsLoaded())
@@ -198,13 +198,13 @@ public class CarMovementScript : MonoBehaviour
         }
         // Water is checked only before completion, so touching water after the finish cannot turn
         // a win into a failure.
-        if (!completeLevl)
+        if (!completeLevel)
         {
             if (col.collider.tag.Equals("Water"))
             {
                 guictrls = false;
-                faliedlevl = true;
-                completeLevl = false;
+                failedLevel = true;
+                completeLevel = false;
                 if (isLoaded && interstitialAd != null)
                 {
                     interstitialAd.Show();
@@ -227,7 +227,7 @@ public class CarMovementScript : MonoBehaviour
             if ((int)levelTime == 0)
             {
                 guictrls = false;
-                faliedlevl = true;
+                failedLevel = true;
             }
 
             if (GUI.Button(new Rect(Screen.width * 0.9f, Screen.height * 0.02f, Screen.width * 0.08f, Screen.height * 0.08f), string.Empty, NewGUI.customStyles[5]))
@@ -240,7 +240,7 @@ public class CarMovementScript : MonoBehaviour
                 gamePaused = true;
             }
         }
-        if (faliedlevl == true)
+        if (failedLevel == true)
         {
             adds = true;
             // The fail screen hides the canvas but never restores it; reloading the scene brings
@@ -262,7 +262,7 @@ public class CarMovementScript : MonoBehaviour
                 Application.LoadLevel(0);
             }
         }
-        if (completeLevl == true)
+        if (completeLevel == true)
         {
 
             GUI.DrawTexture(new Rect(Screen.width * 0.22f, Screen.height * 0.22f, Screen.width * 0.56f, Screen.height * 0.46f), Completebackgrnd);

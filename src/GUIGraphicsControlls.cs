@@ -64,10 +64,10 @@ public class GUIGraphicsControlls : MonoBehaviour
             print("pause :(");
         }
 
-        foreach (Touch touch1 in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
             // Touch positions have their origin at the bottom-left, GUI rectangles at the top-left.
-            Vector2 finger = new Vector2(touch1.position.x, Screen.height - touch1.position.y);
+            Vector2 finger = new Vector2(touch.position.x, Screen.height - touch.position.y);
             if (btnForwardRect.Contains(finger))
             {
                 print("you touch me ");
